@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+using SE.FXM.Interop.Interfaces.AsId;
+
+namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
+{
+    [ComVisible(false)]
+    public class FdtCaptionControlInfo : FdtControlInfo
+    {
+        [XmlElement]
+        public OverwriteSizeInfo OverwriteSize { get; set; }
+    }
+}

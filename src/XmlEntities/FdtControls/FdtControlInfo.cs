@@ -1,0 +1,31 @@
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+
+namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
+{
+    [ComVisible(false)]
+    public class FdtControlInfo
+    {
+        public FdtControlInfo()
+        {
+            Enabled = true;
+        }
+        [XmlAttribute(AttributeName = "controlId")]
+        public string ControlId { get; set; }
+
+        [XmlAttribute(AttributeName = "groupType")]
+        public string GroupType { get; set; }
+
+        [XmlAttribute(AttributeName = "label")]
+        public string Label { get; set; }
+
+        [XmlAttribute(AttributeName = "tag")]
+        public string Tag { get; set; }
+
+        [XmlAttribute(AttributeName = "enabled")]
+        public bool Enabled { get; set; }
+
+        [XmlElement]
+        public LocationInfo Location { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+using System.Xml.Serialization;
+using SE.FXM.Interop.Interfaces.AsId;
+
+namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
+{
+    [ComVisible(false)]
+    [XmlRoot(ElementName = "UILayoutDescription")]
+    public class UiLayoutDescriptionInfo
+    {
+        [XmlElement]
+        public ApplicationAreaInfo ApplicationArea { get; set; }
+
+        [XmlElement]
+        public NavigationAreaInfo NavigationArea { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Xml.Serialization;
+using SE.FXM.UtilityLib.XmlEntities.FdtControls;
+
+namespace SE.FXM.UtilityLib.XmlEntities.SeControls
+{
+    public class SELedViewXmlEntity : FdtControlInfo
+    {
+        [XmlAttribute(AttributeName = "dataSource")]
+        public string DataSource { get; set; }
+    }
+}
