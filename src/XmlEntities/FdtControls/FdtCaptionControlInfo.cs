@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using SE.FXM.Interop.Interfaces.AsId;
 
 namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
 {

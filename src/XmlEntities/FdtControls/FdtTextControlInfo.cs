@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using SE.FXM.Interop.Interfaces.AsId;
 
 namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
 {

@@ -1,6 +1,5 @@
 using System.Runtime.InteropServices;
 using System.Xml.Serialization;
-using SE.FXM.Interop.Interfaces.AsId;
 using SE.FXM.UtilityLib.XmlEntities.FdtControls;
 
 namespace SE.FXM.UtilityLib.XmlEntities.SeControls

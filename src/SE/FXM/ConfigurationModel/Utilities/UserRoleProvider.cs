@@ -1,6 +1,7 @@
 using System;
 using SE.FXM.Interop.Interfaces;
 using SE.FXM.UtilityLib;
+using SE.FXM.UtilityLib.XmlEntities.FdtControls;
 
 namespace SE.FXM.ConfigurationModel.Utilities
 {
@@ -15,7 +16,7 @@ namespace SE.FXM.ConfigurationModel.Utilities
 
         public UserRole GetUserRole()
         {
-            var gatewayDtmInfo = (GatewayDtmInfo) FxmXmlSerializer.Deserialize(typeof (GatewayDtmInfo), _dtmInfoProvider.GetDtmInfo());
+            var gatewayDtmInfo = (DtmInfo) FxmXmlSerializer.Deserialize(typeof (DtmInfo), _dtmInfoProvider.GetDtmInfo());
             var userRole = (UserRole)Enum.Parse(typeof(UserRole), gatewayDtmInfo.UserLevel,true);
             return userRole;
         }

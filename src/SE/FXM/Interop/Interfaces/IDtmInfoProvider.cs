@@ -1,0 +1,10 @@
+namespace SE.FXM.Interop.Interfaces
+{
+    /// <summary>
+    /// Implemented by the caller: gives the current DTMInfo XML.
+    /// </summary>
+    public interface IDtmInfoProvider
+    {
+        string GetDtmInfo();
+    }
+}
