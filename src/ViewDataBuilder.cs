@@ -183,6 +183,7 @@ namespace SE.FXM.UtilityLib
                     controlDataInfo.Tooltip = ResolveResourceToken(baseProperties.Description, controlDataInfo);
                 }
                 controlDataInfo.Visible = baseProperties.Visible;
+                controlDataInfo.VisibleSpecified = true;
             }
         }
 
