@@ -202,7 +202,7 @@ namespace SE.FXM.UtilityLib
             }
             catch (Exception ex)
             {
-                throw new FxmException("Error fetching CetControlDescription from settings file!", ex);
+                throw new FxmException("Error fetching DeviceIdentityInfo from settings file!", ex);
             }
         }
 
