@@ -94,7 +94,7 @@ namespace MmSoftware.DtmManager.Parameter.Types
     public abstract class MinMaxOfflineParameter<T> : OfflineParameter<T>, IMinMaxProperties<T>
         where T : IComparable<T>
     {
-        public const string ValueOutOfRangeToken = "Validation_ValueOutOfRange";
+        private const string ValueOutOfRangeToken = "Validation_ValueOutOfRange";
 
         protected MinMaxOfflineParameter()
             : base(default(T))
