@@ -314,7 +314,7 @@ namespace SE.FXM.UtilityLib
                 }
                 else if (propertyType == typeof(TimeSpan))
                 {
-                    TimeSpan tvalue = new TimeSpan(Convert.ToInt64(value));
+                    TimeSpan tvalue = value is TimeSpan ? (TimeSpan)value : new TimeSpan(Convert.ToInt64(value));
                     parameter.SetProperty(propertyId, tvalue);
                 }
                 else

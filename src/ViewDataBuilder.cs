@@ -351,6 +351,7 @@ namespace SE.FXM.UtilityLib
                     }
                     break;
                 case ("Int16"):
+                case ("UInt16"):
                     var sint16Param = parameter as IMinMaxProperties<short>;
                     if (sint16Param != null)
                     {

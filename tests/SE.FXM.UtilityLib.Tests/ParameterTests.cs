@@ -209,13 +209,16 @@ namespace SE.FXM.UtilityLib.Tests
         }
 
         [Fact]
-        public void SetPropertyMakesATimeSpanFromTicks()
+        public void SetPropertyMakesATimeSpanFromTicksOrTakesOne()
         {
             var timeout = Add("timeout", "TimeSpan");
 
             _provider.SetProperty(ref timeout, ValueId, 50000000L);
 
             Assert.Equal(TimeSpan.FromSeconds(5), _provider.GetValue(_access, "timeout"));
+
+            _provider.SetValue(ref timeout, TimeSpan.FromMinutes(2));
+            Assert.Equal(TimeSpan.FromMinutes(2), _provider.GetValue(_access, "timeout"));
         }
 
         [Fact]

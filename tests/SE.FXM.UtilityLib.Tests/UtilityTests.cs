@@ -68,22 +68,23 @@ namespace SE.FXM.UtilityLib.Tests
             Assert.Equal("Broken", stateBack.DeviceTooptip);
         }
 
+        public class Sizes
+        {
+            public OptionalAttribute<int> Width;
+            public OptionalAttribute<int> Height;
+            public string Unit;
+        }
+
         [Fact]
         public void OptionalAttributeReadsValueOrNil()
         {
-            var reader = XmlReader.Create(new StringReader("<Size value=\"12\"/>"));
-            reader.MoveToContent();
-            reader.MoveToAttribute("value");
-            var present = new OptionalAttribute<int>();
-            ((IXmlSerializable)present).ReadXml(reader);
-            Assert.True(present.HasValue);
-            Assert.Equal(12, present.Value);
+            var sizes = (Sizes)FxmXmlSerializer.Deserialize(typeof(Sizes),
+                "<Sizes><Width>12</Width><Height nil=\"true\"/><Unit>mm</Unit></Sizes>");
 
-            reader = XmlReader.Create(new StringReader("<Size nil=\"true\"/>"));
-            reader.MoveToContent();
-            var absent = new OptionalAttribute<int>();
-            ((IXmlSerializable)absent).ReadXml(reader);
-            Assert.False(absent.HasValue);
+            Assert.True(sizes.Width.HasValue);
+            Assert.Equal(12, sizes.Width.Value);
+            Assert.False(sizes.Height.HasValue);
+            Assert.Equal("mm", sizes.Unit);
         }
     }
 }

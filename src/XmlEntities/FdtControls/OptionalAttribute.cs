@@ -1,7 +1,7 @@
 /*
  * Holds a value that the XML may mark as absent. Reading sets HasValue to false when the element
- * carries nil="true". Otherwise it converts the reader's current value to TBaseType and sets
- * HasValue to true.
+ * carries nil="true". Otherwise it converts the element's content to TBaseType and sets
+ * HasValue to true. Either way the element is consumed.
  */
 using System;
 using System.Runtime.InteropServices;
@@ -31,12 +31,13 @@ namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
             if (reader.GetAttribute("nil") == "true")
             {
                 HasValue = false;
+                reader.Skip();
                 return;
             }
             
             // Convert.ChangeType turns "12" into 12 for int, but throws on text it cannot convert,
             // such as "abc".
-            Value = (TBaseType) Convert.ChangeType(reader.Value, typeof(TBaseType));
+            Value = (TBaseType) Convert.ChangeType(reader.ReadElementContentAsString(), typeof(TBaseType));
             HasValue = true;
         }
 
