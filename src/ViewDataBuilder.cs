@@ -18,7 +18,7 @@ namespace SE.FXM.UtilityLib
     public class ViewDataBuilder
     {
         private readonly ILanguageSupport _languageSupport;
-        private const string OutOfRang = "Validation_ValueOutOfRange";
+        private const string OutOfRange = "Validation_ValueOutOfRange";
 
         public ViewDataBuilder(ILanguageSupport languageSupport)
         {
@@ -109,7 +109,7 @@ namespace SE.FXM.UtilityLib
                 ModifiedSpecified = true
             };
 
-            SetMixMaxValueProperty(parameter, ref result);
+            SetMinMaxValueProperty(parameter, ref result);
             SetAliasProperty(parameter, ref result);
             SetBaseProperty(parameter, ref result, isEnabled);
             SetValueProperty(parameter, ref result);
@@ -228,9 +228,9 @@ namespace SE.FXM.UtilityLib
             }
         }
 
-        private void SetMixMaxValueProperty(IParameter parameter, ref ControlDataInfo controlDataInfo)
+        private void SetMinMaxValueProperty(IParameter parameter, ref ControlDataInfo controlDataInfo)
         {
-            var valueType = parameter.GetPropertyType(14); //Type of Value 
+            var valueType = parameter.GetPropertyType((ushort)PropertyId.Value); //Type of Value 
             switch (valueType.Name)
             {
                 case ("String"):
@@ -379,7 +379,7 @@ namespace SE.FXM.UtilityLib
             if (resource.IsConstant)
                 return resource.ConstantValue;
 
-            if (string.Equals(OutOfRang, resource.Token) && controlDataInfo.Validator != null)
+            if (string.Equals(OutOfRange, resource.Token) && controlDataInfo.Validator != null)
             {
                 var stringBuilder = new StringBuilder();
                 var msg = _languageSupport.GetNlsString(resource.Token);
