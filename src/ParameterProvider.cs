@@ -1,6 +1,7 @@
 using System;
 
 using MmSoftware.DtmManager.Parameter.Types;
+using MmSoftware.DtmManager.Parameter.SEFXMParameters;
 using MmSoftware.DtmManager.Parameter.ParameterAccess;
 using MmSoftware.DtmManager.Globalization;
 
@@ -60,103 +61,103 @@ namespace SE.FXM.UtilityLib
                     }
                     else if (param.GetType() == typeof(IntOfflineParameter))
                     {
-                        IntOfflineParameter param2 = param as IntOfflineParameter;
-                        if (null != param2)
+                        IntOfflineParameter intParam = param as IntOfflineParameter;
+                        if (null != intParam)
                         {
-                            param2.MaximumValue = int.MaxValue;
-                            param2.MinimumValue = int.MinValue;
+                            intParam.MaximumValue = int.MaxValue;
+                            intParam.MinimumValue = int.MinValue;
                         }
-                        return param2;
+                        return intParam;
                     }
                     else if (param.GetType() == typeof(DoubleOfflineParameter))
                     {
-                        DoubleOfflineParameter param2 = param as DoubleOfflineParameter;
-                        if (null != param2)
+                        DoubleOfflineParameter doubleParam = param as DoubleOfflineParameter;
+                        if (null != doubleParam)
                         {
-                            param2.MaximumValue = double.MaxValue;
-                            param2.MinimumValue = double.MinValue;
+                            doubleParam.MaximumValue = double.MaxValue;
+                            doubleParam.MinimumValue = double.MinValue;
                         }
-                        return param2;
+                        return doubleParam;
                     }
                     else if (param.GetType() == typeof(StringOfflineParameter))
                     {
-                        StringOfflineParameter param2 = param as StringOfflineParameter;
-                        if (null != param2)
+                        StringOfflineParameter stringParam = param as StringOfflineParameter;
+                        if (null != stringParam)
                         {
-                            param2.MaximumLength = uint.MaxValue;
-                            param2.MinimumLength = 0;
+                            stringParam.MaximumLength = uint.MaxValue;
+                            stringParam.MinimumLength = 0;
                         }
-                        return param2;
+                        return stringParam;
                     }
                     else if (param.GetType() == typeof(FloatOfflineParameter))
                     {
-                        FloatOfflineParameter param2 = param as FloatOfflineParameter;
-                        if (null != param2)
+                        FloatOfflineParameter floatParam = param as FloatOfflineParameter;
+                        if (null != floatParam)
                         {
-                            param2.MaximumValue = float.MaxValue;
-                            param2.MinimumValue = float.MinValue;
+                            floatParam.MaximumValue = float.MaxValue;
+                            floatParam.MinimumValue = float.MinValue;
                         }
-                        return param2;
+                        return floatParam;
                     }
                     else if (param.GetType() == typeof(ByteOfflineParameter))
                     {
-                        ByteOfflineParameter param2 = param as ByteOfflineParameter;
-                        if (null != param2)
+                        ByteOfflineParameter byteParam = param as ByteOfflineParameter;
+                        if (null != byteParam)
                         {
-                            param2.MaximumValue = byte.MaxValue;
-                            param2.MinimumValue = byte.MinValue;
+                            byteParam.MaximumValue = byte.MaxValue;
+                            byteParam.MinimumValue = byte.MinValue;
                         }
-                        return param2;
+                        return byteParam;
                     }
                     else if (param.GetType() == typeof(LongOfflineParameter))
                     {
-                        LongOfflineParameter param2 = param as LongOfflineParameter;
-                        if (null != param2)
+                        LongOfflineParameter longParam = param as LongOfflineParameter;
+                        if (null != longParam)
                         {
-                            param2.MaximumValue = long.MaxValue;
-                            param2.MinimumValue = long.MinValue;
+                            longParam.MaximumValue = long.MaxValue;
+                            longParam.MinimumValue = long.MinValue;
                         }
-                        return param2;
+                        return longParam;
                     }
                     else if (param.GetType() == typeof(UIntOfflineParameter))
                     {
-                        UIntOfflineParameter param2 = param as UIntOfflineParameter;
-                        if (null != param2)
+                        UIntOfflineParameter uIntParam = param as UIntOfflineParameter;
+                        if (null != uIntParam)
                         {
-                            param2.MaximumValue = uint.MaxValue;
-                            param2.MinimumValue = uint.MinValue;
+                            uIntParam.MaximumValue = uint.MaxValue;
+                            uIntParam.MinimumValue = uint.MinValue;
                         }
-                        return param2;
+                        return uIntParam;
                     }
                     else if (param.GetType() == typeof(ULongOfflineParameter))
                     {
-                        ULongOfflineParameter param2 = param as ULongOfflineParameter;
-                        if (null != param2)
+                        ULongOfflineParameter uLongParam = param as ULongOfflineParameter;
+                        if (null != uLongParam)
                         {
-                            param2.MaximumValue = ulong.MaxValue;
-                            param2.MinimumValue = ulong.MinValue;
+                            uLongParam.MaximumValue = ulong.MaxValue;
+                            uLongParam.MinimumValue = ulong.MinValue;
                         }
-                        return param2;
+                        return uLongParam;
                     }
                     else if (param.GetType() == typeof(DateTimeOfflineParameter))
                     {
-                        DateTimeOfflineParameter param2 = param as DateTimeOfflineParameter;
-                        if (null != param2)
+                        DateTimeOfflineParameter dateTimeParam = param as DateTimeOfflineParameter;
+                        if (null != dateTimeParam)
                         {
-                            param2.MaximumValue = DateTime.MaxValue;
-                            param2.MinimumValue = DateTime.MinValue;
+                            dateTimeParam.MaximumValue = DateTime.MaxValue;
+                            dateTimeParam.MinimumValue = DateTime.MinValue;
                         }
-                        return param2;
+                        return dateTimeParam;
                     }
                     else if (param.GetType() == typeof(TimeSpanOfflineParameter))
                     {
-                        TimeSpanOfflineParameter param2 = param as TimeSpanOfflineParameter;
-                        if (null != param2)
+                        TimeSpanOfflineParameter timeSpanParam = param as TimeSpanOfflineParameter;
+                        if (null != timeSpanParam)
                         {
-                            param2.MaximumValue = TimeSpan.MaxValue;
-                            param2.MinimumValue = TimeSpan.MinValue;
+                            timeSpanParam.MaximumValue = TimeSpan.MaxValue;
+                            timeSpanParam.MinimumValue = TimeSpan.MinValue;
                         }
-                        return param2;
+                        return timeSpanParam;
                     }
                     else if (param.GetType() == typeof(BinaryBitArrayOfflineParameter))
                     {
@@ -166,19 +167,19 @@ namespace SE.FXM.UtilityLib
                     {
                         return param;
                     }
-                    else if (param.GetType() == typeof(MmSoftware.DtmManager.Parameter.SEFXMParameters.ConfigVariableOfflineParameter))
+                    else if (param.GetType() == typeof(ConfigVariableOfflineParameter))
                     {
                         return param;   // No need to set any properties.
                     }
-                    else if (param.GetType() == typeof(MmSoftware.DtmManager.Parameter.SEFXMParameters.CetControlOfflineParameter))
+                    else if (param.GetType() == typeof(CetControlOfflineParameter))
                     {
-                        MmSoftware.DtmManager.Parameter.SEFXMParameters.CetControlOfflineParameter param2 = param as MmSoftware.DtmManager.Parameter.SEFXMParameters.CetControlOfflineParameter;
-                        if (null != param2)
+                        CetControlOfflineParameter cetControlParam = param as CetControlOfflineParameter;
+                        if (null != cetControlParam)
                         {
-                            param2.MaximumLength = uint.MaxValue;
-                            param2.MinimumLength = 0;
+                            cetControlParam.MaximumLength = uint.MaxValue;
+                            cetControlParam.MinimumLength = 0;
                         }
-                        return param2;
+                        return cetControlParam;
                     }
                     else
                     {
@@ -196,7 +197,7 @@ namespace SE.FXM.UtilityLib
         /// <returns></returns>
         public object GetValue(IParameterAccess parameterAccess, string parameterId)
         {
-            return ParameterProvider.Instance.GetProperty(parameterAccess, parameterId, (ushort)MmSoftware.DtmManager.Parameter.Types.PropertyId.Value);
+            return ParameterProvider.Instance.GetProperty(parameterAccess, parameterId, (ushort)PropertyId.Value);
         }
         /// <summary>
         /// Gets the value of a specific parameter property of a given ParameterAccess object.
@@ -330,7 +331,7 @@ namespace SE.FXM.UtilityLib
         /// <param name="value"></param>
         public void SetValue(ref IParameter parameter, object value)
         {
-            ParameterProvider.Instance.SetProperty(ref parameter, (ushort)MmSoftware.DtmManager.Parameter.Types.PropertyId.Value, value);
+            ParameterProvider.Instance.SetProperty(ref parameter, (ushort)PropertyId.Value, value);
         }
     }
 }
