@@ -20,8 +20,7 @@ namespace SE.FXM.UtilityLib
         /// <param name="hide">In bestimmten Zeitpunkt Navigation Area in Startcenter auszublenden.</param>
         public void BeginNavigationArea(bool hide)
         {
-            var n = new NavigationAreaInfo { Hide = hide.ToString(), Entries = new List<EntryInfo>() };
-            _layoutDescriptionInfo.NavigationArea = n;
+            _layoutDescriptionInfo.NavigationArea = new NavigationAreaInfo { Hide = hide.ToString(), Entries = new List<EntryInfo>() };
         }
         /// <summary>
         /// Diese Methode dient zum Hinzufügen zu Navigations-Widget (NavigationArea-Schema).
@@ -104,7 +103,7 @@ namespace SE.FXM.UtilityLib
         public GenericViewInfo BeginGenericView(string viewId, string label, LayoutManager layoutManager)
         {
 
-            var genericViewInfoInfo = new GenericViewInfo
+            var genericViewInfo = new GenericViewInfo
             {
                 ViewId = viewId,
                 Label = label,
@@ -116,8 +115,8 @@ namespace SE.FXM.UtilityLib
             {
                 _layoutDescriptionInfo.ApplicationArea.ApplicationViews = new List<ViewLayoutInfo>();
             }
-            _layoutDescriptionInfo.ApplicationArea.ApplicationViews.Add(genericViewInfoInfo);
-            return genericViewInfoInfo;
+            _layoutDescriptionInfo.ApplicationArea.ApplicationViews.Add(genericViewInfo);
+            return genericViewInfo;
         }
 
         /// <summary>
@@ -132,7 +131,7 @@ namespace SE.FXM.UtilityLib
         public GenericViewInfo AddGenericView(ref TabbedViewInfo tabbedView, string viewId, string label, LayoutManager layoutManager)
         {
 
-            var genericViewInfoInfo = new GenericViewInfo
+            var genericViewInfo = new GenericViewInfo
             {
                 ViewId = viewId,
                 Label = label,
@@ -144,9 +143,9 @@ namespace SE.FXM.UtilityLib
             {
                 tabbedView.TabbedViews = new List<ViewLayoutInfo>();
             }
-            tabbedView.TabbedViews.Add(genericViewInfoInfo);
+            tabbedView.TabbedViews.Add(genericViewInfo);
 
-            return genericViewInfoInfo;
+            return genericViewInfo;
         }
 
         #region FDT- Controls
