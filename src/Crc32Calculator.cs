@@ -33,21 +33,21 @@ namespace SE.FXM.UtilityLib
             return true;
         }
 
-        public UInt32 Reflect(UInt32 reflect, Byte byteValue)
+        public UInt32 Reflect(UInt32 reflect, Byte bitCount)
         {
-            var rret = 0U;
+            var reflected = 0U;
 
-            for ( Int32 i = 1; i < byteValue + 1; i++ )
+            for ( Int32 i = 1; i < bitCount + 1; i++ )
             {
                 if ( (reflect & 1) != 0 )
                 {
-                    rret |= (UInt32) 1 << (byteValue - i);
+                    reflected |= (UInt32) 1 << (bitCount - i);
                 }
 
                 reflect >>= 1;
             }
 
-            return rret;
+            return reflected;
         }
 
         public UInt32 GetCrc32(Byte[] data)

@@ -50,23 +50,23 @@ namespace SE.FXM.UtilityLib
         {
             CheckIfInitialized();
 
-            XElement imageXEle
+            XElement imagesXEle
                 = _dtmConfigXDoc.XPathSelectElement("/Configuration/Images", _xmlNameSpaceManager);
+            if (null == imagesXEle)
+            {
+                return "";
+            }
+
+            XElement imageXEle = imagesXEle.Elements("Image").FirstOrDefault(
+                x => (string)x.Attribute("deviceTypeId") == (deviceTypeId ?? "")
+                  && (string)x.Attribute("name") == (imageName ?? ""));
+
             if (null == imageXEle)
             {
                 return "";
             }
 
-            XElement imageXEle2 = imageXEle.Elements("Image").FirstOrDefault(
-                x => (string)x.Attribute("deviceTypeId") == (deviceTypeId ?? "")
-                  && (string)x.Attribute("name") == (imageName ?? ""));
-
-            if (null == imageXEle2)
-            {
-                return "";
-            }
-
-            XAttribute imageXAttr = imageXEle2.Attribute("file");
+            XAttribute imageXAttr = imageXEle.Attribute("file");
             if (null == imageXAttr)
             {
                 return "";

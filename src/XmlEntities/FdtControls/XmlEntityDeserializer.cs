@@ -19,13 +19,12 @@ namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
                 _dtmInfoSerializer = new XmlSerializer(typeof(DtmInfo));
             }
 
-            using ( var xmlTextReader = new StringReader(xml) )
+            using ( var stringReader = new StringReader(xml) )
             {
-                using ( var xmlReader = new XmlTextReader(xmlTextReader) )
+                using ( var xmlReader = new XmlTextReader(stringReader) )
                 {
                     xmlReader.XmlResolver = null;
-                    var data = _dtmInfoSerializer.Deserialize(xmlReader) as DtmInfo;
-                    return data;
+                    return _dtmInfoSerializer.Deserialize(xmlReader) as DtmInfo;
                 }
             }
         }
@@ -37,13 +36,12 @@ namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
                 _uiLayoutDescriptionSerializer = new XmlSerializer(typeof(UiLayoutDescriptionInfo));
             }
 
-            using ( var xmlTextReader = new StringReader(xml) )
+            using ( var stringReader = new StringReader(xml) )
             {
-                using ( var xmlReader = new XmlTextReader(xmlTextReader) )
+                using ( var xmlReader = new XmlTextReader(stringReader) )
                 {
                     xmlReader.XmlResolver = null;
-                    var data = _uiLayoutDescriptionSerializer.Deserialize(xmlReader) as UiLayoutDescriptionInfo;
-                    return data;
+                    return _uiLayoutDescriptionSerializer.Deserialize(xmlReader) as UiLayoutDescriptionInfo;
                 }
             }
         }
@@ -55,13 +53,12 @@ namespace SE.FXM.UtilityLib.XmlEntities.FdtControls
                 _viewDataSerializer = new XmlSerializer(typeof(ViewDataInfo));
             }
 
-            using ( var xmlTextReader = new StringReader(xml) )
+            using ( var stringReader = new StringReader(xml) )
             {
-                using ( var xmlReader = new XmlTextReader(xmlTextReader) )
+                using ( var xmlReader = new XmlTextReader(stringReader) )
                 {
                     xmlReader.XmlResolver = null;
-                    var data = _viewDataSerializer.Deserialize(xmlReader) as ViewDataInfo;
-                    return data;
+                    return _viewDataSerializer.Deserialize(xmlReader) as ViewDataInfo;
                 }
             }
         }
