@@ -21,7 +21,7 @@ namespace SE.FXM.UtilityLib.AuditTrail
         /// Single buffer reused across signals: the reference is readonly, but its event list is
         /// cleared after each signal.
         /// </summary>
-        private readonly AuditTrail.DataTypes.Fdt _auditTrailInfo;
+        private readonly Fdt _auditTrailInfo;
         /// <summary>
         /// Prefix mapping handed to FxmXmlSerializer on every signal.
         /// </summary>
@@ -33,7 +33,7 @@ namespace SE.FXM.UtilityLib.AuditTrail
         /// </summary>
         public AuditTrailHandler()
         {
-            _auditTrailInfo = new AuditTrail.DataTypes.Fdt();
+            _auditTrailInfo = new Fdt();
             InitializeNameSpace();
         }
 

@@ -17,7 +17,7 @@ namespace SE.FXM.UtilityLib.DiagonosisInteractionModel
         public int Id { get; set; }
 
 
-        public DeviceStateInformation.DeviceStates DeviceState { get; set; }
+        public DeviceStates DeviceState { get; set; }
 
         public string DeviceTooptip { get; set; }
     }
