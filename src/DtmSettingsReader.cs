@@ -120,9 +120,7 @@ namespace SE.FXM.UtilityLib
         {
             var logDirectoryName = ExtractProperty(ConfigFileXDocument, "Logger", "logDirectoryName");
             var targetFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
-            var logOutputFolder = Path.Combine(targetFolder, logDirectoryName);
-
-            return logOutputFolder;
+            return Path.Combine(targetFolder, logDirectoryName);
         }
 
         /// <summary>
@@ -142,9 +140,7 @@ namespace SE.FXM.UtilityLib
                     throw new FxmException("Error fetching CetControlDescription from settings file!");
                 }
 
-                var contentOfCetCtrlSetting = cetCtrlSetting.FirstNode.ToString();
-
-                return contentOfCetCtrlSetting;
+                return cetCtrlSetting.FirstNode.ToString();
             }
             catch (Exception ex)
             {
@@ -187,7 +183,7 @@ namespace SE.FXM.UtilityLib
                 
                 // Decimal fields parse with the current culture. SerialNumber alone is hexadecimal
                 // without a 0x prefix, e.g. 1A2B becomes 6699.
-                DeviceIdentInfo devIdentInfo = new DeviceIdentInfo
+                return new DeviceIdentInfo
                 {
                     VendorId        = (vendorID != null && vendorID.Value.Length > 0)           ? UInt16.Parse(vendorID.Value) : (UInt16)0,
                     DeviceType      = (deviceType != null && deviceType.Value.Length > 0)       ? UInt16.Parse(deviceType.Value) : (UInt16)0,
@@ -197,8 +193,6 @@ namespace SE.FXM.UtilityLib
                     SerialNumber    = (serialNumber != null && serialNumber.Value.Length > 0)   ? UInt32.Parse(serialNumber.Value, System.Globalization.NumberStyles.HexNumber) : (UInt32)0,
                     ProductName     = (productName != null && productName.Value.Length > 0)     ? productName.Value            : String.Empty
                 };
-
-                return devIdentInfo;
             }
             catch (Exception ex)
             {

@@ -77,7 +77,7 @@ namespace SE.FXM.UtilityLib
 
         public ControlDataInfo CreateControlData(string tag, string dataSource, bool isModified, bool isEnabled, string controlType, string semanticError)
         {
-            var controlDataInfo = new ControlDataInfo
+            return new ControlDataInfo
             {
                 Tag = tag,
                 DataSource = dataSource,
@@ -88,8 +88,6 @@ namespace SE.FXM.UtilityLib
                 ControlType = controlType,
                 SemanticError = semanticError
             };
-
-            return controlDataInfo;
         }
 
         public ControlDataInfo CreateControlData(string tag, string dataSource, bool isModified, bool isEnabled, string controlType)

@@ -17,8 +17,7 @@ namespace SE.FXM.ConfigurationModel.Utilities
         public UserRole GetUserRole()
         {
             var gatewayDtmInfo = (DtmInfo) FxmXmlSerializer.Deserialize(typeof (DtmInfo), _dtmInfoProvider.GetDtmInfo());
-            var userRole = (UserRole)Enum.Parse(typeof(UserRole), gatewayDtmInfo.UserLevel,true);
-            return userRole;
+            return (UserRole)Enum.Parse(typeof(UserRole), gatewayDtmInfo.UserLevel,true);
         }
     }
 }
